@@ -6,6 +6,46 @@ using ProtoBuf.Meta;
 
 public sealed partial class PBSerializer : TypeModel
 {
+	private static void Write(DieMsgDataBc instance, ProtoWriter writer)
+	{
+		int cmd = instance.cmd;
+		if (cmd != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(cmd, writer);
+		}
+		else
+		{
+		}
+		string sender = instance.sender;
+		if (sender == null)
+		{
+		}
+		else
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			ProtoWriter.WriteString(sender, writer);
+		}
+		string receiver = instance.receiver;
+		if (receiver == null)
+		{
+		}
+		else
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+			ProtoWriter.WriteString(receiver, writer);
+		}
+		cVector3 dir = instance.dir;
+		ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
+		SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+		PBSerializer.Write(dir, writer);
+		ProtoWriter.EndSubItem(token, writer);
+		cVector3 pos = instance.pos;
+		ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+		token = ProtoWriter.StartSubItem(null, writer);
+		PBSerializer.Write(pos, writer);
+		ProtoWriter.EndSubItem(token, writer);
+	}
 	/// <summary>
 	/// Merges into the given instance and returns it. Fields absent from the stream keep whatever
 	/// the instance held, so a reused instance can carry values from an earlier message.
