@@ -63,8 +63,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.cmd = num2;
+				instance.cmd = reader.ReadInt32();
 				continue;
 			}
 			string text;
@@ -183,8 +182,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.acctid = num2;
+				instance.acctid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -222,8 +220,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.type = num2;
+				instance.type = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -282,8 +279,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.gametype = num2;
+				instance.gametype = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -291,8 +287,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.roomid = num3;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -300,8 +295,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.acctid = num4;
+				instance.acctid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -362,8 +356,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.gametype = num2;
+				instance.gametype = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -371,8 +364,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.roomid = num3;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -380,8 +372,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.acctid = num4;
+				instance.acctid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 4)
@@ -389,8 +380,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				long num5 = reader.ReadInt64();
-				instance.unixtime = num5;
+				instance.unixtime = reader.ReadInt64();
 				continue;
 			}
 			reader.SkipField();
@@ -419,8 +409,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.memid = num2;
+				instance.memid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -458,8 +447,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.memid = num2;
+				instance.memid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -527,8 +515,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.acctid = num2;
+				instance.acctid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -536,8 +523,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.memid = num3;
+				instance.memid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -557,8 +543,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				long num4 = reader.ReadInt64();
-				instance.unixtime = num4;
+				instance.unixtime = reader.ReadInt64();
 				continue;
 			}
 			reader.SkipField();
@@ -587,8 +572,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.roomid = num2;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -653,8 +637,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.acctid = num2;
+				instance.acctid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -662,8 +645,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.roomid = num3;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -671,8 +653,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.hostid = num4;
+				instance.hostid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 4)
@@ -680,8 +661,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num5 = reader.ReadInt32();
-				instance.superpeerid = num5;
+				instance.superpeerid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 5)
@@ -689,8 +669,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num6 = reader.ReadInt32();
-				instance.gametype = num6;
+				instance.gametype = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -728,8 +707,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.roomid = num2;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -737,8 +715,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				long num3 = reader.ReadInt64();
-				instance.unixtime = num3;
+				instance.unixtime = reader.ReadInt64();
 				continue;
 			}
 			reader.SkipField();
@@ -785,8 +762,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.gametype = num2;
+				instance.gametype = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -794,8 +770,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.roomid = num3;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -803,8 +778,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.acctid = num4;
+				instance.acctid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -860,8 +834,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.gametype = num2;
+				instance.gametype = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -869,8 +842,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.roomid = num3;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -878,8 +850,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.acctid = num4;
+				instance.acctid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 4)
@@ -887,8 +858,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				long num5 = reader.ReadInt64();
-				instance.unixtime = num5;
+				instance.unixtime = reader.ReadInt64();
 				continue;
 			}
 			reader.SkipField();
@@ -1217,8 +1187,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.cmd = num2;
+				instance.cmd = reader.ReadInt32();
 				continue;
 			}
 			string text;
@@ -1309,8 +1278,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.stageid = num2;
+				instance.stageid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -1318,8 +1286,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.roomid = num3;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -1366,8 +1333,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.stageid = num2;
+				instance.stageid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -1375,8 +1341,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.roomid = num3;
+				instance.roomid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -1384,8 +1349,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.result = num4;
+				instance.result = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -1432,8 +1396,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.result = num2;
+				instance.result = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -1441,8 +1404,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.gamemode = num3;
+				instance.gamemode = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -1450,8 +1412,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.winneracctid = num4;
+				instance.winneracctid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
@@ -1502,8 +1463,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.result = num2;
+				instance.result = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -1511,8 +1471,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.gamemode = num3;
+				instance.gamemode = reader.ReadInt32();
 				continue;
 			}
 			if (num != 3)
@@ -1520,8 +1479,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num4 = reader.ReadInt32();
-				instance.winneracctid = num4;
+				instance.winneracctid = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
