@@ -94,7 +94,6 @@ public sealed partial class PBSerializer : TypeModel
 				continue;
 			}
 			SubItemToken subItemToken;
-			cVector3 value;
 			if (num != 4)
 			{
 			}
@@ -106,10 +105,9 @@ public sealed partial class PBSerializer : TypeModel
 				// instance's value in place.
 				cVector3 dir = instance.dir;
 				subItemToken = ProtoReader.StartSubItem(reader);
-				cVector3 value2 = PBSerializer.Read(dir, reader);
+				dir = PBSerializer.Read(dir, reader);
 				ProtoReader.EndSubItem(subItemToken, reader);
-				value = value2;
-				instance.dir = value;
+				instance.dir = dir;
 				continue;
 			}
 			if (num != 5)
@@ -119,10 +117,9 @@ public sealed partial class PBSerializer : TypeModel
 			{
 				cVector3 pos = instance.pos;
 				subItemToken = ProtoReader.StartSubItem(reader);
-				cVector3 value3 = PBSerializer.Read(pos, reader);
+				pos = PBSerializer.Read(pos, reader);
 				ProtoReader.EndSubItem(subItemToken, reader);
-				value = value3;
-				instance.pos = value;
+				instance.pos = pos;
 				continue;
 			}
 			// Unknown field numbers are skipped, so a sender with extra fields can still be read.
@@ -990,15 +987,12 @@ public sealed partial class PBSerializer : TypeModel
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
-					List<AcctPassiveSkillData> list3 = list;
 					// Each element starts from default(AcctPassiveSkillData), never from an
 					// existing list element, so nothing carries over from one element to the next.
-					AcctPassiveSkillData acctPassiveSkillData = default(AcctPassiveSkillData);
-					AcctPassiveSkillData instance2 = acctPassiveSkillData;
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					AcctPassiveSkillData value = PBSerializer.Read(instance2, reader);
+					AcctPassiveSkillData value = PBSerializer.Read(default(AcctPassiveSkillData), reader);
 					ProtoReader.EndSubItem(token, reader);
-					list3.Add(value);
+					list.Add(value);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// Assigns the list back only when this read created it. If the instance already
@@ -1216,7 +1210,6 @@ public sealed partial class PBSerializer : TypeModel
 				continue;
 			}
 			SubItemToken subItemToken;
-			cVector3 value;
 			if (num != 4)
 			{
 			}
@@ -1224,10 +1217,9 @@ public sealed partial class PBSerializer : TypeModel
 			{
 				cVector3 dir = instance.dir;
 				subItemToken = ProtoReader.StartSubItem(reader);
-				cVector3 value2 = PBSerializer.Read(dir, reader);
+				dir = PBSerializer.Read(dir, reader);
 				ProtoReader.EndSubItem(subItemToken, reader);
-				value = value2;
-				instance.dir = value;
+				instance.dir = dir;
 				continue;
 			}
 			if (num != 5)
@@ -1237,10 +1229,9 @@ public sealed partial class PBSerializer : TypeModel
 			{
 				cVector3 pos = instance.pos;
 				subItemToken = ProtoReader.StartSubItem(reader);
-				cVector3 value3 = PBSerializer.Read(pos, reader);
+				pos = PBSerializer.Read(pos, reader);
 				ProtoReader.EndSubItem(subItemToken, reader);
-				value = value3;
-				instance.pos = value;
+				instance.pos = pos;
 				continue;
 			}
 			reader.SkipField();
