@@ -188,11 +188,11 @@ public sealed partial class PBSerializer : TypeModel
 	}
 	private static void Write(DuplicateLoginAns instance, ProtoWriter writer)
 	{
-		int num = instance.type;
-		if (num != 0)
+		int type = instance.type;
+		if (type != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num, writer);
+			ProtoWriter.WriteInt32(type, writer);
 		}
 		else
 		{
