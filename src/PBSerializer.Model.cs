@@ -181,8 +181,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				float num2 = reader.ReadSingle();
-				instance.x = num2;
+				instance.x = reader.ReadSingle();
 				continue;
 			}
 			if (num != 2)
@@ -190,8 +189,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				float num3 = reader.ReadSingle();
-				instance.y = num3;
+				instance.y = reader.ReadSingle();
 				continue;
 			}
 			if (num != 3)
@@ -199,8 +197,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				float num4 = reader.ReadSingle();
-				instance.z = num4;
+				instance.z = reader.ReadSingle();
 				continue;
 			}
 			reader.SkipField();
@@ -238,8 +235,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num2 = reader.ReadInt32();
-				instance.skillid = num2;
+				instance.skillid = reader.ReadInt32();
 				continue;
 			}
 			if (num != 2)
@@ -247,8 +243,7 @@ public sealed partial class PBSerializer : TypeModel
 			}
 			else
 			{
-				int num3 = reader.ReadInt32();
-				instance.level = num3;
+				instance.level = reader.ReadInt32();
 				continue;
 			}
 			reader.SkipField();
